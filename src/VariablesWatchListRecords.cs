@@ -1,0 +1,8 @@
+namespace ZalleDor
+{
+    public class VariablesWatchListRecords
+    {
+        public string Call;
+        public string Description;
+    }
+}
