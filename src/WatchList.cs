@@ -8,7 +8,7 @@ namespace ZalleDor
     {
         public static void OpenWatchListFile()
         {
-            string DirectoryName = ZalleDor.MainWorker.userPathSettings;
+            string DirectoryName = MainWorker.userPathSettings;
             DirectoryName = DirectoryName.Replace("AZ-QSO-Party", "ACLog");
 
             if (!ApplicationPath.DirectoryExists(DirectoryName))
