@@ -40,9 +40,9 @@ namespace ZalleDor
 
         public static string SearchWatchList(string Callsign)
         {
-            var desc = (WatchListRecords.WatchlistRecords.Find(x => x.Call == Callsign));
-            if (desc != null)
-                return desc.Description;
+            var record = WatchListRecords.WatchlistRecords.Find(x => x.Call == Callsign);
+            if (record != null)
+                return record.Description;
             else
             {
                 return "";
@@ -53,8 +53,8 @@ namespace ZalleDor
         {
             try
             {
-                var desc = (WatchListRecords.WatchlistRecords.Find(x => x.Call == Callsign));
-                if (desc != null)
+                var record = WatchListRecords.WatchlistRecords.Find(x => x.Call == Callsign);
+                if (record != null)
                     return true;
                 else
                     return false;
