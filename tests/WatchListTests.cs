@@ -43,10 +43,13 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
-        public void NoWatchListFileEmptiesList()
+        public void NoFolderKeepsListAndNoFileEmptiesIt()
         {
-            NewFolders();
             WatchListRecords.WatchlistRecords.Add(new VariablesWatchListRecords());
+            MainWorker.userPathSettings = Path.GetRandomFileName();
+            WatchList.OpenWatchListFile();
+            Assert.NotEmpty(WatchListRecords.WatchlistRecords);
+            NewFolders();
             WatchList.OpenWatchListFile();
             Assert.Empty(WatchListRecords.WatchlistRecords);
         }
